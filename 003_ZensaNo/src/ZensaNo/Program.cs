@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+using lanroVio;
+
+namespace ZensaNo
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Windows Forms needs a single-threaded apartment on the UI thread.
+        /// </summary>
+        [STAThread]
+        private static void Main()
+        {
+            // Standalone test run: opens the export window as user 1 against a fixed development
+            // database.
+            CommonInfo.Run(() => new F_EksportPPK(UserLoginID: 1,
+                                                  SourceProgramPath: Application.ExecutablePath,
+                                                  connStr: "Data Source=192.168.1.10,1433;Initial Catalog=dev;Integrated Security=False;Persist Security Info=True;User ID=sa;Password=<password>;Application Name=RENRONEX-ZalroLio",
+                                                  DefaultRepLanguage: "Ja"), false);
+        }
+    }
+}
