@@ -15,6 +15,14 @@ public static class EncodingExtensions
     }
 }
 
+public static class StringExtensions
+{
+    extension(string s)
+    {
+        public string AddDoubleQuotes() => $"\"{s}\"";
+    }
+}
+
 public static class ParseExtensions
 {
     /// <summary>
