@@ -101,8 +101,15 @@ internal static class TSql
 
             if (equals >= 0 && equals < end && level[alias].IsName && level[equals].Is("="))
             {
-                Node name = level[alias];
-                level.Insert(end, new Node(" AS " + name));
+                // Before the item's trailing blanks, which may be all that parts it from FROM.
+                int last = end;
+
+                while (level[last - 1].IsBlank)
+                {
+                    last--;
+                }
+
+                level.Insert(last, new Node(" AS " + level[alias]));
                 level.RemoveRange(alias, equals - alias + 1);
                 end -= equals - alias;
             }
