@@ -56,17 +56,17 @@ public class XmlSerializer<T> : XmlSerializer where T : class
     /// </summary>
     public new T? Deserialize(Stream stream)
     {
-        return base.Deserialize(stream) as T;
+        return Deserialize(XmlReader.Create(stream));
     }
 
     public new T? Deserialize(TextReader reader)
     {
-        return base.Deserialize(reader) as T;
+        return Deserialize(XmlReader.Create(reader));
     }
 
     public new T? Deserialize(XmlReader reader)
     {
-        return base.Deserialize(reader) as T;
+        return CanDeserialize(reader) ? base.Deserialize(reader) as T : null;
     }
 
     public void Serialize(TextWriter writer, T o, XmlSerializerNamespaces? namespaces)
