@@ -1,6 +1,7 @@
 // Shared by the test projects: the test database, the windows' private members, and a timer that
 // answers the modal windows an action opens.
 using System.Reflection;
+using gnCommonControls;
 using lanroVio;
 using Microsoft.Data.SqlClient;
 using Npgsql;
@@ -79,6 +80,37 @@ public static class TestDb
         db.Open();
 
         return db;
+    }
+}
+
+public static class Exports
+{
+    /// <summary>
+    /// What Shown sets before an export of 003 or 004: the file names, each remembered in Tag, and
+    /// the list numbers; then the dates of March 2024, the month of the seed rows.
+    /// </summary>
+    public static void Prepare(Form window, string dir, string extension)
+    {
+        foreach (string box in new[] { "tbFileNameRej", "tbFileNameSkl", "tbFileNameKoniecZatr" })
+        {
+            var textBox = window.Get<gnTextBoxCtrl>(box);
+            textBox.Text = Path.Combine(dir, box + extension);
+            textBox.Tag = textBox.Text;
+        }
+
+        window.Get<gnTextBoxCtrl>("tbNryList").Tag = string.Empty;
+        March(window);
+    }
+
+    public static void March(Form window)
+    {
+        foreach (string picker in new[] { "dtpDataRej", "dtpOkresDlaWypl", "dtpKoniecZatr" })
+        {
+            window.Get<gnDateTimePicker>(picker).Value = new DateTime(2024, 3, 1);
+        }
+
+        window.Get<gnDateTimePicker>("dtpDataRejDo").Value = new DateTime(2024, 3, 31);
+        window.Get<gnDateTimePicker>("dtpKoniecZatrDo").Value = new DateTime(2024, 3, 31);
     }
 }
 

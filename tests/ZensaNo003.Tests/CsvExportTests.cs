@@ -16,20 +16,7 @@ public class CsvExportTests
         Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
         _window = new F_EksportPPK(1, Path.Combine(_dir, "ZensaNo.exe"), TestDb.ConnectionString, "Tester");
 
-        // What Shown sets: the file names, each remembered in Tag, and the list numbers.
-        foreach (string box in new[] { "tbFileNameRej", "tbFileNameSkl", "tbFileNameKoniecZatr" })
-        {
-            var textBox = _window.Get<gnTextBoxCtrl>(box);
-            textBox.Text = Path.Combine(_dir, box + ".csv");
-            textBox.Tag = textBox.Text;
-        }
-
-        _window.Get<gnTextBoxCtrl>("tbNryList").Tag = string.Empty;
-        _window.Get<gnDateTimePicker>("dtpDataRej").Value = new DateTime(2024, 3, 1);
-        _window.Get<gnDateTimePicker>("dtpDataRejDo").Value = new DateTime(2024, 3, 31);
-        _window.Get<gnDateTimePicker>("dtpOkresDlaWypl").Value = new DateTime(2024, 3, 1);
-        _window.Get<gnDateTimePicker>("dtpKoniecZatr").Value = new DateTime(2024, 3, 1);
-        _window.Get<gnDateTimePicker>("dtpKoniecZatrDo").Value = new DateTime(2024, 3, 31);
+        Exports.Prepare(_window, _dir, ".csv");
     }
 
     private string Ini => Path.Combine(_dir, "ZensaNo.ini");

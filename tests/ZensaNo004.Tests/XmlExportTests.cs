@@ -15,20 +15,7 @@ public class XmlExportTests
         TestDb.Reset();
         _window = new F_EksportPPK(1, Path.Combine(_dir, "ZensaNo.exe"), TestDb.ConnectionString, "Tester");
 
-        // What Shown sets: the file names, each remembered in Tag, and the list numbers.
-        foreach (string box in new[] { "tbFileNameRej", "tbFileNameSkl", "tbFileNameKoniecZatr" })
-        {
-            var textBox = _window.Get<gnTextBoxCtrl>(box);
-            textBox.Text = Path.Combine(_dir, box + ".xml");
-            textBox.Tag = textBox.Text;
-        }
-
-        _window.Get<gnTextBoxCtrl>("tbNryList").Tag = string.Empty;
-        _window.Get<gnDateTimePicker>("dtpDataRej").Value = new DateTime(2024, 3, 1);
-        _window.Get<gnDateTimePicker>("dtpDataRejDo").Value = new DateTime(2024, 3, 31);
-        _window.Get<gnDateTimePicker>("dtpOkresDlaWypl").Value = new DateTime(2024, 3, 1);
-        _window.Get<gnDateTimePicker>("dtpKoniecZatr").Value = new DateTime(2024, 3, 1);
-        _window.Get<gnDateTimePicker>("dtpKoniecZatrDo").Value = new DateTime(2024, 3, 31);
+        Exports.Prepare(_window, _dir, ".xml");
     }
 
     [Fact]
@@ -108,10 +95,7 @@ public class XmlExportTests
         var first = Shown();
         string changed = Path.Combine(_dir, "changed.xml");
         first.Get<gnTextBoxCtrl>("tbFileNameRej").Text = changed;
-        first.Get<gnDateTimePicker>("dtpDataRej").Value = new DateTime(2024, 3, 1);
-        first.Get<gnDateTimePicker>("dtpDataRejDo").Value = new DateTime(2024, 3, 31);
-        first.Get<gnDateTimePicker>("dtpKoniecZatr").Value = new DateTime(2024, 3, 1);
-        first.Get<gnDateTimePicker>("dtpKoniecZatrDo").Value = new DateTime(2024, 3, 31);
+        Exports.March(first);
         Dialogs.Answer(() => first.Call("SaveItTab1"));
         Dialogs.Answer(() => first.Call("SaveItTabKonZatr"));
 
