@@ -1,5 +1,7 @@
 using gnCommonControls;
+using lanroVio;
 using Lic4Plugins;
+using Microsoft.Data.SqlClient;
 using Xunit;
 
 namespace ZensaNo.Tests;
@@ -17,6 +19,21 @@ public class StartTests
             form => form is F_Lic4PluginsAdd ? DialogResult.Cancel : DialogResult.None);
 
         Assert.Equal(["Baza danych nie ma identyfikatora instalacji, nie jest możliwa praca"], texts);
+        Assert.False(window.Visible);
+    }
+
+    [Fact]
+    public void A_database_out_of_reach_is_told_as_an_SQL_error()
+    {
+        CommonInfo.Conn = new SqlConnection();
+        var window = new F_EksportPPK(1, Path.Combine(TestDb.TempDir(), "ZensaNo.exe"),
+            "Data Source=127.0.0.1,1;Initial Catalog=p88;User ID=p88;Password=p88", "Tester");
+
+        var texts = Dialogs.Answer(() => window.ShowDialog(),
+            form => form is F_Lic4PluginsAdd ? DialogResult.Cancel : DialogResult.None);
+
+        Assert.StartsWith("Wystąpił błąd podczas pracy z bazą danych:", texts[0]);
+        Assert.Equal("Baza danych nie ma identyfikatora instalacji, nie jest możliwa praca", texts[1]);
         Assert.False(window.Visible);
     }
 
