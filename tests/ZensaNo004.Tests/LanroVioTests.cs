@@ -58,7 +58,8 @@ public class LanroVioTests
             Console.SetError(standardError);
         }
 
-        string line = Assert.Single(captured.ToString().Split(['\n'], StringSplitOptions.RemoveEmptyEntries));
+        // Mono may write its own X11 warnings there too.
+        string line = Assert.Single(captured.ToString().Split('\n'), l => l.Contains("Eksport przerwany"));
         Assert.StartsWith("System.InvalidOperationException: Eksport przerwany distinct_id=Tester@", line);
         Assert.Contains("capture_source=manual", line);
         Assert.Contains("login_name=Tester", line);

@@ -114,15 +114,14 @@ public static class CommonInfo
         ErrorTracking.Initialize();
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(compatibleTextRenderingDefault);
+
         // Shown modally, as the host shows it: Mono's modal loops swallow the WM_QUIT that closing
-        // an Application.Run window posts, and a window closed before a dialog of its Shown would
-        // leave Application.Run waiting for ever. Exit then raises ApplicationExit.
+        // an Application.Run window posts, so a window closed before a dialog of its Shown would
+        // leave Application.Run waiting for ever.
         using (Form form = createForm())
         {
             form.ShowDialog();
         }
-
-        Application.Exit();
     }
 
     private static SqlCommand NewCommand(string sql) => new(sql, Conn) { CommandTimeout = SQLCommandTimeout };

@@ -52,7 +52,7 @@ public class XmlSerializer<T> : XmlSerializer where T : class
     }
 
     /// <summary>
-    /// A root that deserializes to something other than T gives null instead of an exception.
+    /// A document whose root is not T's gives null instead of an exception.
     /// </summary>
     public new T? Deserialize(Stream stream)
     {
