@@ -36,7 +36,6 @@ public class gnDateTimePicker : DateTimePicker, ISupportInitialize
                 _customFormat = CustomFormat;
                 Format = DateTimePickerFormat.Custom;
                 CustomFormat = " ";
-                OnValueChanged(EventArgs.Empty);
             }
             else if (!AllowNull)
             {
@@ -64,11 +63,11 @@ public class gnDateTimePicker : DateTimePicker, ISupportInitialize
         base.OnKeyDown(e);
     }
 
-    // A date picked by the user ends the empty state.
-    protected override void OnCloseUp(EventArgs e)
+    // A date the user picks or types ends the empty state.
+    protected override void OnValueChanged(EventArgs eventargs)
     {
         ShowDate();
-        base.OnCloseUp(e);
+        base.OnValueChanged(eventargs);
     }
 
     private void ShowDate()
