@@ -120,8 +120,6 @@ public static class Private
 
     public static T Get<T>(this object target, string name) => (T)target.GetType().GetField(name, Any)!.GetValue(target);
 
-    public static void Set(this object target, string name, object value) => target.GetType().GetField(name, Any)!.SetValue(target, value);
-
     public static void Call(this object target, string name, params object[] args) => target.GetType().GetMethod(name, Any)!.Invoke(target, args);
 }
 
