@@ -52,6 +52,19 @@ public class XlsxExportTests
         Assert.Equal(3, Sheet().Count);
     }
 
+    [Fact]
+    public void A_database_out_of_reach_is_told_as_an_SQL_error_and_the_window_closes()
+    {
+        var window = new F_EksportPPK(1, Path.Combine(_dir, "ZensaNo.exe"),
+            "Data Source=127.0.0.1,1;Initial Catalog=p88;User ID=p88;Password=p88", "Tester");
+
+        var texts = Dialogs.Answer(() => window.ShowDialog(),
+            form => form is Lic4Plugins.F_Lic4PluginsAdd ? DialogResult.Cancel : DialogResult.None);
+
+        Assert.StartsWith("Wystąpił błąd podczas pracy z bazą danych:", Assert.Single(texts));
+        Assert.False(window.Visible);
+    }
+
     private List<IDictionary<string, object>> Sheet() =>
         MiniExcel.Query(_window.Get<gnTextBoxCtrl>("tbFileNameSkl").Text).Cast<IDictionary<string, object>>().ToList();
 }

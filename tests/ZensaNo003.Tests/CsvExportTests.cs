@@ -24,6 +24,8 @@ public class CsvExportTests
     [Fact]
     public void Registration_file_holds_the_units_enrolments_of_the_dates()
     {
+        // A culture of another calendar changes none of the dates, in the query or in the file.
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
         Assert.Equal(["Zakończono ekport"], Dialogs.Answer(() => _window.Call("SaveItTab1")));
 
         var rows = Csv("tbFileNameRej");

@@ -32,8 +32,8 @@ public class StartTests
         var texts = Dialogs.Answer(() => window.ShowDialog(),
             form => form is F_Lic4PluginsAdd ? DialogResult.Cancel : DialogResult.None);
 
-        Assert.StartsWith("Wystąpił błąd podczas pracy z bazą danych:", texts[0]);
-        Assert.Equal("Baza danych nie ma identyfikatora instalacji, nie jest możliwa praca", texts[1]);
+        // Nothing after the failed connection runs, so no other message follows.
+        Assert.StartsWith("Wystąpił błąd podczas pracy z bazą danych:", Assert.Single(texts));
         Assert.False(window.Visible);
     }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 using gnCommonControls;
 using lanroVio;
@@ -21,9 +22,13 @@ public class XmlExportTests
     [Fact]
     public void Registration_document_holds_the_employer_and_the_enrolments()
     {
+        // A culture of another calendar and time separator changes none of the dates.
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH") { DateTimeFormat = { TimeSeparator = "." } };
+        DateTime start = DateTime.Now.AddSeconds(-1);
         Assert.Equal(["Zakończono ekport"], Dialogs.Answer(() => _window.Call("SaveItTab1")));
 
         XElement root = Xml("tbFileNameRej");
+        Assert.InRange(DateTime.ParseExact(root.Element("GENERACJA")!.Value, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), start, DateTime.Now);
         Assert.Equal(["1234563218", "123456789"], [root.Element("PRACODAWCA")!.Element("NIP")!.Value, root.Element("PRACODAWCA")!.Element("REGON")!.Value]);
 
         var people = People(root).ToList();

@@ -314,8 +314,8 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
 
         var ver = string.Format(" v. {0}.{1}.{2}.{3}", Assembly.GetExecutingAssembly().GetName().Version.Major,
             Assembly.GetExecutingAssembly().GetName().Version.Minor,
-            Assembly.GetExecutingAssembly().GetName().Version.Revision,
-            Assembly.GetExecutingAssembly().GetName().Version.Build);
+            Assembly.GetExecutingAssembly().GetName().Version.Build,
+            Assembly.GetExecutingAssembly().GetName().Version.Revision);
 
         linkPlugInInfo.Text = nm + ver + " - Example Tools 2020";
 
@@ -329,9 +329,9 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
         catch (SqlException ex)
         {
             CommonInfo.SQLErrorHandlerMsg(ex);
-            // After Close the rest of this handler still runs against CommonInfo without an open
-            // connection.
+            // Close does not end this handler: nothing below can run without the connection.
             this.Close();
+            return;
         }
 
         var pCheck = CommonInfo.ReturnSingleValueFromSQL(

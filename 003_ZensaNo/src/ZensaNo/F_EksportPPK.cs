@@ -342,7 +342,7 @@ namespace ZensaNo
 
             // Dates are formatted into the query as yyyyMMdd literals, and both range ends are
             // inclusive for date-only values.
-            string qry = string.Format(strQry, new object[] { this._JK, this.dtpDataRej.Value, this.dtpDataRejDo.Value, twEmail });
+            string qry = string.Format(System.Globalization.CultureInfo.InvariantCulture, strQry, new object[] { this._JK, this.dtpDataRej.Value, this.dtpDataRejDo.Value, twEmail });
 
             lblStepInfo.Visible = true;
             lblStepInfo.Text = "Pobieranie danych..";
@@ -425,7 +425,7 @@ namespace ZensaNo
                                                 { sw.Write(";" + ((dt.Rows[i][lp.ToString()] as string) ?? string.Empty).AddDoubleQuotes()); }
                                                 else
                                                     if (dt.Columns[lp.ToString()].DataType == typeof(DateTime))
-                                                { sw.Write(";" + ((DateTime)dt.Rows[i][lp.ToString()]).ToString("yyyy-MM-dd").AddDoubleQuotes()); }
+                                                { sw.Write(";" + ((DateTime)dt.Rows[i][lp.ToString()]).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture).AddDoubleQuotes()); }
                                                 else
                                                     sw.Write(";" + dt.Rows[i][lp.ToString()].ToString().AddDoubleQuotes());
                                             }
@@ -573,7 +573,7 @@ namespace ZensaNo
                                                 { sw.Write(";" + ((dt.Rows[i][lp.ToString()] as string) ?? string.Empty).AddDoubleQuotes()); }
                                                 else
                                                     if  (dt.Columns[lp.ToString()].DataType == typeof (DateTime))
-                                                    { sw.Write(";" + ((DateTime)dt.Rows[i][lp.ToString()]).ToString("yyyy-MM-dd").AddDoubleQuotes()); }
+                                                    { sw.Write(";" + ((DateTime)dt.Rows[i][lp.ToString()]).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture).AddDoubleQuotes()); }
                                                 else
                                                 if ((dt.Columns[lp.ToString()].DataType == typeof(decimal)) || (dt.Columns[lp.ToString()].DataType == typeof(float)) )
                                                 { sw.Write(";" + Convert.ToDecimal( dt.Rows[i][lp.ToString()]).ToString("0.00").AddDoubleQuotes()); }
@@ -632,7 +632,7 @@ namespace ZensaNo
 
             // Unlike the other two exports, the query is formatted at once, so placeholders {1}
             // and {2} are used twice each.
-            string strQry = string.Format("SELECT o.UID,o.NrEto,o.Nazwisko, o.Imie, PESEL," + Environment.NewLine +
+            string strQry = string.Format(System.Globalization.CultureInfo.InvariantCulture, "SELECT o.UID,o.NrEto,o.Nazwisko, o.Imie, PESEL," + Environment.NewLine +
             //D - oznacza dowód 
             //P - oznacza paszport  
             //O - brak numeru PESEL, podawany jest NIP
@@ -705,7 +705,7 @@ namespace ZensaNo
                                                 { sw.Write(";" + ((dt.Rows[i][lp.ToString()] as string) ?? string.Empty).AddDoubleQuotes()); }
                                                 else
                                                     if (dt.Columns[lp.ToString()].DataType == typeof(DateTime))
-                                                { sw.Write(";" + ((DateTime)dt.Rows[i][lp.ToString()]).ToString("yyyy-MM-dd").AddDoubleQuotes()); }
+                                                { sw.Write(";" + ((DateTime)dt.Rows[i][lp.ToString()]).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture).AddDoubleQuotes()); }
                                                 else
                                                     sw.Write(";" + dt.Rows[i][lp.ToString()].ToString().AddDoubleQuotes());
                                             }
@@ -887,8 +887,8 @@ namespace ZensaNo
             {
                 System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Major,
                 System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Minor,
-                System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision,
-                System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build
+                System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Build,
+                System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.Revision
             });
 
             // Shows the assembly name and version in the link label at the bottom.
@@ -905,9 +905,10 @@ namespace ZensaNo
             catch (SqlException ex)
             {
                 lanroVio.CommonInfo.SQLErrorHandlerMsg(ex);
-                // Close does not stop this method, so the steps below still run after a failed
-                // connection.
+                // Close does not stop this method, so it returns before the steps below, which
+                // need the connection.
                 this.Close();
+                return;
             }
 
             //sprawdz wartość dbSID

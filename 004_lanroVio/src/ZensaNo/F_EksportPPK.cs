@@ -171,7 +171,7 @@ namespace ZensaNo {
       // and the NIP ('O') only when PESEL is empty. Spaces are stripped from the document number.
       // The correspondence address falls back to the residential (Typ=1) address when there is no
       // Typ=3 row. An empty street falls back to the town name.
-      string strsql = string.Format(@"SELECT o.UID,o.NrEto,o.Nazwisko, o.Imie, o.ImieDrugie, o.Obywatelstwo,PESEL,Plec,
+      string strsql = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"SELECT o.UID,o.NrEto,o.Nazwisko, o.Imie, o.ImieDrugie, o.Obywatelstwo,PESEL,Plec,
 TypDokumentu=CASE WHEN len(IsNull(o.NrDowoduOsob,'')) >0 THEN 'D'  WHEN len(IsNull(o.NrPaszportu,'')) >0 THEN 'P' 
 WHEN NULLIF(PESEL,'') IS NULL AND NULLIF(NIP,'') IS NOT NULL THEN 'O' ELSE '' END,
 Dokument=REPLACE(CASE WHEN len(IsNull(o.NrDowoduOsob,'')) >0 THEN o.NrDowoduOsob  WHEN len(IsNull(o.NrPaszportu,'')) >0 THEN o.NrPaszportu 
@@ -249,7 +249,7 @@ WHERE (o.JK={0}) AND (p.DataOd BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}') AND (p
                 Rejestracja rejestracja = new Rejestracja();
                 // Only the year and month of the enrolment start go to the file, e.g. 2021-03-15
                 // becomes "2021-03".
-                rejestracja.DATA_OBOWIAZKU = ((DateTime)dt.Rows[i]["DataOdPPK"]).ToString("yyyy-MM");
+                rejestracja.DATA_OBOWIAZKU = ((DateTime)dt.Rows[i]["DataOdPPK"]).ToString("yyyy-MM", System.Globalization.CultureInfo.InvariantCulture);
                 rejestracja.DATA_ZATRUDNIENIA = (DateTime)dt.Rows[i]["DataZatrudnienia"];
                 rejestracja.KONTAKT_EMAIL = dt.Rows[i]["EMail"] as string ?? string.Empty;
                 rejestracja.KONTAKT_TEL = dt.Rows[i]["Telefon"] as string ?? string.Empty;
@@ -441,7 +441,7 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
     private void SaveItTabKonZatr() {
       // This picks people of this unit who left within the chosen dates and were enrolled. Their
       // enrolment must be open, or closed within the same dates.
-      string strsql = string.Format(@"SELECT o.UID,o.NrEto,o.Nazwisko, o.Imie, o.ImieDrugie, o.DataUrodzenia, o.Plec, o.Obywatelstwo, PESEL,
+      string strsql = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"SELECT o.UID,o.NrEto,o.Nazwisko, o.Imie, o.ImieDrugie, o.DataUrodzenia, o.Plec, o.Obywatelstwo, PESEL,
 TypDokumentu=CASE WHEN len(IsNull(o.NrDowoduOsob,'')) >0 THEN 'D'  WHEN len(IsNull(o.NrPaszportu,'')) >0 THEN 'P' 
 WHEN NULLIF(PESEL,'') IS NULL AND NULLIF(NIP,'') IS NOT NULL THEN 'O' ELSE '' END,
 Dokument=REPLACE(CASE WHEN len(IsNull(o.NrDowoduOsob,'')) >0 THEN o.NrDowoduOsob  WHEN len(IsNull(o.NrPaszportu,'')) >0 THEN o.NrPaszportu 
@@ -637,7 +637,7 @@ LEFT JOIN kdsParametry  par on par.JK = sjk.JK  WHERE sjk.JK ={0}", this._JK),fa
 
       // The assembly name is also the plugin name used for the licence lookup and check below.
       string msgTitle = Assembly.GetExecutingAssembly().GetName().Name;
-      string msgVersion = string.Format(" v. {0}.{1}.{2}.{3}", Assembly.GetExecutingAssembly().GetName().Version.Major, Assembly.GetExecutingAssembly().GetName().Version.Minor, Assembly.GetExecutingAssembly().GetName().Version.Revision, Assembly.GetExecutingAssembly().GetName().Version.Build);
+      string msgVersion = string.Format(" v. {0}.{1}.{2}.{3}", Assembly.GetExecutingAssembly().GetName().Version.Major, Assembly.GetExecutingAssembly().GetName().Version.Minor, Assembly.GetExecutingAssembly().GetName().Version.Build, Assembly.GetExecutingAssembly().GetName().Version.Revision);
       linkPlugInInfo.Text = msgTitle+ msgVersion + " - seldeNor.NET 2017-2019";
 
       // The open connection is kept in CommonInfo.Conn for the shared query helpers.
@@ -648,6 +648,7 @@ LEFT JOIN kdsParametry  par on par.JK = sjk.JK  WHERE sjk.JK ={0}", this._JK),fa
       } catch (SqlException ex) {
         CommonInfo.SQLErrorHandlerMsg(ex);
         Close();
+        return;
       }
 
       // The installation id comes from the database extended property 'dbSID'. A missing or

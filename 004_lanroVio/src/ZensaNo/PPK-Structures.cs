@@ -17,9 +17,9 @@ public class PPK
     [XmlElement(ElementName = "GENERACJA")]
     public string GeneracjaAsString
     {
-        // Format is fixed and culture-independent in shape, e.g. 2024-03-05 14:07:09; a DateTime
-        // default writes 0001-01-01 00:00:00.
-        get => GENERACJA.ToString("yyyy-MM-dd HH:mm:ss");
+        // Format is fixed and culture-independent, e.g. 2024-03-05 14:07:09; a DateTime default
+        // writes 0001-01-01 00:00:00.
+        get => GENERACJA.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         // Unparseable input does not throw: it falls back to the current local time.
         set => GENERACJA = DateTime.TryParseExact(
             value, "yyyy-MM-dd HH:mm:ss",
