@@ -407,12 +407,12 @@ namespace ZensaNo
                                 {
                                     lblStepInfo.Text = "Eksportuję wiersz " + (i + 1).ToString();
                                     // The LP column is the 1-based row number, not a database
-                                    // value, which is why the loop below skips value 0.
+                                    // value, which is why the loop below skips LP.
                                     sw.Write((i + 1).ToString().AddDoubleQuotes());
 
                                     foreach (ListaPolRej lp in Enum.GetValues(typeof(ListaPolRej)))
                                     {
-                                        if (lp != 0)
+                                        if (lp != ListaPolRej.LP)
                                             if (dt.Columns.IndexOf(lp.ToString()) != -1)
                                             {
                                                 // Cell rules: NULL or a missing column gives an
@@ -563,7 +563,7 @@ namespace ZensaNo
 
                                     foreach (ListaPolSKl lp in Enum.GetValues(typeof(ListaPolSKl)))
                                     {
-                                        if (lp != 0)
+                                        if (lp != ListaPolSKl.LP)
                                             if (dt.Columns.IndexOf(lp.ToString()) != -1)
                                             {
                                                 if (dt.Rows[i][lp.ToString()] == DBNull.Value) 
@@ -696,7 +696,7 @@ namespace ZensaNo
 
                                     foreach (ListaPolKonZatr lp in Enum.GetValues(typeof(ListaPolKonZatr)))
                                     {
-                                        if (lp != 0)
+                                        if (lp != ListaPolKonZatr.LP)
                                             if (dt.Columns.IndexOf(lp.ToString()) != -1)
                                             {
                                                 if (dt.Rows[i][lp.ToString()] == DBNull.Value) { sw.Write(";" + string.Empty.AddDoubleQuotes()); }
