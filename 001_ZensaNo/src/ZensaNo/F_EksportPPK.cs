@@ -293,7 +293,7 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
         if (e.KeyCode == Keys.D1 || e.KeyCode == Keys.D2)
         {
             // Platne skróty z ctrl
-            if ((int)e.Modifiers == (int)Keys.Control)
+            if (e.Modifiers == Keys.Control)
             {
                 if (e.KeyCode == Keys.D1)
                     tabCtrl.SelectedTab = tabPg1;

@@ -829,7 +829,7 @@ namespace ZensaNo
             if ((e.KeyCode == Keys.D1 || e.KeyCode == Keys.D2 || e.KeyCode == Keys.D3))
             {
 
-                if ((int)e.Modifiers == (int)Keys.Control)
+                if (e.Modifiers == Keys.Control)
                 {
                     switch (e.KeyCode)
                     {
