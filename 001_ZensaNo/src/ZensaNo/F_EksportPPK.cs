@@ -139,12 +139,12 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
         // Placeholder {0} takes TOP 2 in demo mode, which caps the export at two rows.
         // Placeholders {1} to {3} are the company key, the year and the month, inserted as numbers
         // straight into the SQL text.
-        string insertQ = String.Format(zapytanie, (demoMode) ? "TOP 2" : string.Empty, _JK, ((DateTime)dtpOkresDlaWypl.Value).Year, ((DateTime)dtpOkresDlaWypl.Value).Month);
+        string sql = String.Format(zapytanie, (demoMode) ? "TOP 2" : string.Empty, _JK, ((DateTime)dtpOkresDlaWypl.Value).Year, ((DateTime)dtpOkresDlaWypl.Value).Month);
         DataTable dt;
         lblStepInfoSkl.Visible = true;
         lblStepInfoSkl.Text = @"Pobieranie danych..";
 
-        if (CommonInfo.OpenSQLDataTable(insertQ, out dt, false))
+        if (CommonInfo.OpenSQLDataTable(sql, out dt, false))
         {
             if (dt.Rows.Count < 1)
                 MessageBox.Show(@"Nie ma nic do wyeksportowania", @"Uwaga");

@@ -348,9 +348,7 @@ namespace ZensaNo
             lblStepInfo.Text = "Pobieranie danych..";
 
             // A true result means the query succeeded. Only then is dt used.
-            var sqlErr = lanroVio.CommonInfo.OpenSQLDataTable(qry, out dt, false);
-
-            if (sqlErr == true)
+            if (lanroVio.CommonInfo.OpenSQLDataTable(qry, out dt, false))
             {
                 if (dt.Rows.Count < 1)
                 { MessageBox.Show("Nie ma nic do wyeksportowania", "Uwaga"); }
@@ -517,9 +515,7 @@ namespace ZensaNo
             lblStepInfoSkl.Visible = true;
             lblStepInfoSkl.Text = "Pobieranie danych..";
 
-            var sqlErr = lanroVio.CommonInfo.OpenSQLDataTable(qry, out dt, false);
-
-            if (sqlErr == true)
+            if (lanroVio.CommonInfo.OpenSQLDataTable(qry, out dt, false))
             {
                 if (dt.Rows.Count < 1)
                 { MessageBox.Show("Nie ma nic do wyeksportowania", "Uwaga"); }
