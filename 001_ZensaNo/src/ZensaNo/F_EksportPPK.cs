@@ -179,46 +179,46 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
                     this.Enabled = false;
                     try
                     {
-                        var wb1 = new NanoXLSX.Workbook(tbFileNameSkl.Text, "Dane");
+                        var workbook = new NanoXLSX.Workbook(tbFileNameSkl.Text, "Dane");
 
-                        foreach (var b in Enum.GetValues(typeof(ListaPolSKl)))
-                            wb1.CurrentWorksheet.AddNextCell(b.ToString());
-                        for (int ii3 = 0; ii3 < dt.Rows.Count; ii3++)
+                        foreach (var lp in Enum.GetValues(typeof(ListaPolSKl)))
+                            workbook.CurrentWorksheet.AddNextCell(lp.ToString());
+                        for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            wb1.CurrentWorksheet.GoToNextRow();
+                            workbook.CurrentWorksheet.GoToNextRow();
 
-                            lblStepInfoSkl.Text = $"Eksportuję wiersz {ii3 + 1}";
+                            lblStepInfoSkl.Text = $"Eksportuję wiersz {i + 1}";
 
                             // Cells follow the ListaPolSKl declaration order, so that order must
                             // stay in step with the header row written above. Reordering or
                             // renaming an enum member changes the sheet's columns. Enum names
                             // absent from the query result are skipped, which would shift the
                             // remaining cells left under the wrong headers.
-                            foreach (var b in Enum.GetValues(typeof(ListaPolSKl)))
-                                if (dt.Columns.IndexOf(b.ToString()) != -1)
+                            foreach (var lp in Enum.GetValues(typeof(ListaPolSKl)))
+                                if (dt.Columns.IndexOf(lp.ToString()) != -1)
                                 {
                                     // Only string, date, integer and decimal/float columns produce
                                     // a cell. A non-null value of any other type writes nothing
                                     // and shifts the rest of the row.
-                                    if (dt.Rows[ii3][b.ToString()] == DBNull.Value)
-                                        wb1.CurrentWorksheet.AddNextCell(null);
-                                    else if (dt.Columns[b.ToString()].DataType == typeof(string))
-                                        wb1.CurrentWorksheet.AddNextCell(Convert.ToString(dt.Rows[ii3][b.ToString()]));
-                                    else if (dt.Columns[b.ToString()].DataType == typeof(DateTime))
-                                        wb1.CurrentWorksheet.AddNextCell(Convert.ToDateTime(dt.Rows[ii3][b.ToString()]));
-                                    else if (dt.Columns[b.ToString()].DataType == typeof(Int32) ||
-                                             dt.Columns[b.ToString()].DataType == typeof(short) ||
-                                             dt.Columns[b.ToString()].DataType == typeof(byte))
-                                        wb1.CurrentWorksheet.AddNextCell(Convert.ToInt32(dt.Rows[ii3][b.ToString()]));
-                                    else if (dt.Columns[b.ToString()].DataType == typeof(decimal) ||
-                                             dt.Columns[b.ToString()].DataType==typeof(float))
-                                        wb1.CurrentWorksheet.AddNextCell(Convert.ToDecimal(dt.Rows[ii3][b.ToString()]));
+                                    if (dt.Rows[i][lp.ToString()] == DBNull.Value)
+                                        workbook.CurrentWorksheet.AddNextCell(null);
+                                    else if (dt.Columns[lp.ToString()].DataType == typeof(string))
+                                        workbook.CurrentWorksheet.AddNextCell(Convert.ToString(dt.Rows[i][lp.ToString()]));
+                                    else if (dt.Columns[lp.ToString()].DataType == typeof(DateTime))
+                                        workbook.CurrentWorksheet.AddNextCell(Convert.ToDateTime(dt.Rows[i][lp.ToString()]));
+                                    else if (dt.Columns[lp.ToString()].DataType == typeof(Int32) ||
+                                             dt.Columns[lp.ToString()].DataType == typeof(short) ||
+                                             dt.Columns[lp.ToString()].DataType == typeof(byte))
+                                        workbook.CurrentWorksheet.AddNextCell(Convert.ToInt32(dt.Rows[i][lp.ToString()]));
+                                    else if (dt.Columns[lp.ToString()].DataType == typeof(decimal) ||
+                                             dt.Columns[lp.ToString()].DataType==typeof(float))
+                                        workbook.CurrentWorksheet.AddNextCell(Convert.ToDecimal(dt.Rows[i][lp.ToString()]));
                                 }
 
                             pbWplaty.Increment(1);
                         }
 
-                        wb1.Save();
+                        workbook.Save();
 
                         // The Tag holds the path loaded at startup, so the settings file is
                         // written only when the user changed the path.

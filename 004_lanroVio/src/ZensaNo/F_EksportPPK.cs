@@ -298,8 +298,8 @@ WHERE (o.JK={0}) AND (p.DataOd BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}') AND (p
               if (!tbFileNameRej.Text.Equals((string)tbFileNameRej.Tag)) INIFile.WriteValue("Konfiguracja", "PlikRejestracyjny", tbFileNameRej.Text, pathToIni);
               lblStepInfo.Text = "Zakończono";
               MessageBox.Show("Zakończono ekport", "Uwaga");
-            } catch (Exception exeception) {
-              MessageBox.Show("Błąd: " + exeception.Message, "Uwaga");
+            } catch (Exception exception) {
+              MessageBox.Show("Błąd: " + exception.Message, "Uwaga");
             }
           } else {
             MessageBox.Show("Nie wskazano prawidłowo pliku", "Uwaga");
@@ -420,8 +420,8 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
               if (!tbFileNameSkl.Text.Equals((string)tbFileNameSkl.Tag)) INIFile.WriteValue("Konfiguracja", "PlikSkladek", tbFileNameSkl.Text, pathToIni);
               lblStepInfoSkl.Text = "Zakończono";
               MessageBox.Show("Zakończono ekport", "Uwaga");
-            } catch (Exception exeception) {
-              MessageBox.Show("Błąd: " + exeception.Message, "Uwaga");
+            } catch (Exception exception) {
+              MessageBox.Show("Błąd: " + exception.Message, "Uwaga");
             }
           } else {
             MessageBox.Show("Nie wskazano prawidłowo pliku", "Uwaga");
@@ -511,8 +511,8 @@ WHERE (o.JK={0}) AND (o.DataZwolnienia BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}'
               if (!tbFileNameKoniecZatr.Text.Equals((string)tbFileNameKoniecZatr.Tag)) INIFile.WriteValue("Konfiguracja", "PlikKoniecZatr", tbFileNameKoniecZatr.Text, pathToIni);
               lblStepInfoKoniecZatr.Text = "Zakończono";
               MessageBox.Show("Zakończono ekport", "Uwaga");
-            } catch (Exception exeception) {
-              MessageBox.Show("Błąd: " + exeception.Message, "Uwaga");
+            } catch (Exception exception) {
+              MessageBox.Show("Błąd: " + exception.Message, "Uwaga");
             }
           } else {
             MessageBox.Show("Nie wskazano prawidłowo pliku", "Uwaga");
