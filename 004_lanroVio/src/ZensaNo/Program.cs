@@ -7,10 +7,10 @@ internal static class Program
     [STAThread]
     private static void Main(string[] args)
     {
-        // Standalone test entry; runs the export form as an ordinary user with the connection
+        // Standalone test entry; runs the export form for unit 1 with the connection
         // string of the first argument, else a fixed one, and a fixed login name.
         CommonInfo.Run(() => new F_EksportPPK(
-            (short)TypesOfLogin.User,
+            1,
             Application.ExecutablePath,
             args.Length > 0 ? args[0] : "Data Source=203.0.113.10,1433;Initial Catalog=P88Firma;Integrated Security=False;" +
                 "Persist Security Info=True;User ID=sa;Password=<PASSWORD>;Application Name=P88-ZALROLIO",
