@@ -12,7 +12,7 @@ namespace ZensaNo
         [STAThread]
         private static void Main(string[] args)
         {
-            // Standalone test run: opens the export window as user 1 against the database of the
+            // Standalone test run: opens the export window for unit 1 against the database of the
             // first argument, else a fixed development database.
             CommonInfo.Run(() => new F_EksportPPK(JK: 1,
                                                   pathToAssembly: Application.ExecutablePath,
