@@ -155,24 +155,24 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
                 pbWplaty.Maximum = dt.Rows.Count;
                 pbWplaty.Visible = true;
                 //otwórz dostęp do pliku Excela
-                bool failNameFile = false;
+                bool fileNameError = false;
                 try
                 {
                     // The dialog is shown only when the target directory is missing or the path
                     // cannot be parsed. A valid existing directory skips it.
                     if (!Directory.Exists(Path.GetDirectoryName(tbFileNameSkl.Text)))
-                        failNameFile = !FileNameOK(TypPliku.PlikSkl);
+                        fileNameError = !FileNameOK(TypPliku.PlikSkl);
                 }
                 catch
                 {
-                    failNameFile = !FileNameOK(TypPliku.PlikSkl);
+                    fileNameError = !FileNameOK(TypPliku.PlikSkl);
                 }
 
                 // An empty file name, for example a path ending in a separator or the dialog being
                 // cancelled, aborts the export.
                 if (Path.GetFileName(tbFileNameSkl.Text) == string.Empty)
-                    failNameFile = true;
-                if (!failNameFile)
+                    fileNameError = true;
+                if (!fileNameError)
                 {
                     // The form stays disabled while the workbook is built and saved. The closing
                     // lines re-enable it on every path, including errors.

@@ -206,22 +206,22 @@ WHERE (o.JK={0}) AND (p.DataOd BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}') AND (p
           pbTab1.Value = 1;
           pbTab1.Maximum = dt.Rows.Count;
           pbTab1.Visible = true;
-          bool cont = false;
+          bool fileNameError = false;
           try {
             // The save dialog opens only when the stored folder is missing or the path cannot be
-            // parsed. Here cont = true means "stop", so a cancelled dialog aborts the export.
+            // parsed. A cancelled dialog is a file name error, which aborts the export.
             if (!Directory.Exists(Path.GetDirectoryName(tbFileNameRej.Text))) {
-              cont = !FileNameOK(TypPliku.PlikRej);
+              fileNameError = !FileNameOK(TypPliku.PlikRej);
             }
           } catch {
-            cont = !FileNameOK(TypPliku.PlikRej);
+            fileNameError = !FileNameOK(TypPliku.PlikRej);
           }
-          if (!cont) {
+          if (!fileNameError) {
             // A path that names only a folder also aborts, because there would be no file name to
             // write to.
-            if (Path.GetFileName(tbFileNameRej.Text)==string.Empty) cont = true;
+            if (Path.GetFileName(tbFileNameRej.Text)==string.Empty) fileNameError = true;
           }
-          if (!cont) {
+          if (!fileNameError) {
             // The form is disabled because Application.DoEvents inside the loop would otherwise
             // let clicks or keys start another export in the middle of this one.
             this.Enabled = false;
@@ -364,18 +364,18 @@ INNER JOIN kdsPPK par ON o.JK=par.JK";
           pbWplaty.Value = 1;
           pbWplaty.Maximum = dt.Rows.Count;
           pbWplaty.Visible = true;
-          bool cont = false;
+          bool fileNameError = false;
           try {
             if (!Directory.Exists(Path.GetDirectoryName(tbFileNameSkl.Text))) {
-              cont = !FileNameOK(TypPliku.PlikSkl);
+              fileNameError = !FileNameOK(TypPliku.PlikSkl);
             }
           } catch {
-            cont = !FileNameOK(TypPliku.PlikSkl);
+            fileNameError = !FileNameOK(TypPliku.PlikSkl);
           }
-          if (!cont) {
-            if (Path.GetFileName(tbFileNameSkl.Text) == string.Empty) cont = true;
+          if (!fileNameError) {
+            if (Path.GetFileName(tbFileNameSkl.Text) == string.Empty) fileNameError = true;
           }
-          if (!cont) {
+          if (!fileNameError) {
             this.Enabled = false;
             try {
               PPK ppk = new PPK();
@@ -461,18 +461,18 @@ WHERE (o.JK={0}) AND (o.DataZwolnienia BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}'
           pbKoniecZatr.Value = 1;
           pbKoniecZatr.Maximum = dt.Rows.Count;
           pbKoniecZatr.Visible = true;
-          bool cont = false;
+          bool fileNameError = false;
           try {
             if (!Directory.Exists(Path.GetDirectoryName(tbFileNameKoniecZatr.Text))) {
-              cont = !FileNameOK(TypPliku.PlikKonZatr);
+              fileNameError = !FileNameOK(TypPliku.PlikKonZatr);
             }
           } catch {
-            cont = !FileNameOK(TypPliku.PlikKonZatr);
+            fileNameError = !FileNameOK(TypPliku.PlikKonZatr);
           }
-          if (!cont) {
-            if (Path.GetFileName(tbFileNameKoniecZatr.Text) == string.Empty) cont = true;
+          if (!fileNameError) {
+            if (Path.GetFileName(tbFileNameKoniecZatr.Text) == string.Empty) fileNameError = true;
           }
-          if (!cont) {
+          if (!fileNameError) {
             this.Enabled = false;
             try {
               PPK ppk = new PPK();
